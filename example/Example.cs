@@ -1,7 +1,6 @@
 // The engine's part: builds the player's scene and steps it per "x,y" argument.
 using System.Reflection;
 using UnityEngine;
-using UnityEngine.InputSystem;
 
 public static class Example
 {
@@ -10,7 +9,7 @@ public static class Example
         var player = new GameObject("Player", typeof(Rigidbody), typeof(SpriteRenderer), typeof(Animator), typeof(AudioSource),
             typeof(Flip), typeof(AnimationController), typeof(ActorSFX), typeof(PlayerMovement));
         var movement = player.GetComponent<PlayerMovement>();
-        movement.move = new InputAction();
+        movement.move = new();
         foreach (var (field, value) in new[] { ("initialSpeed", 4f), ("animationDistance", 2f), ("animationLength", 1f) })
             typeof(PlayerMovement).GetTypeInfo().GetDeclaredField(field).SetValue(movement, value);
         foreach (var message in new[] { "Awake", "OnEnable", "Start" })

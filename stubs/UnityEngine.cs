@@ -14,6 +14,7 @@ public record struct Vector3(float x, float y, float z)
     public float magnitude => MathF.Sqrt(x * x + y * y + z * z);
     public Vector3 normalized => this * (1 / magnitude);
     public static Vector3 operator *(Vector3 v, float f) => new(v.x * f, v.y * f, v.z * f);
+    public override string ToString() => $"({x}, {y}, {z})";
 }
 
 public class Component { public GameObject gameObject; public T GetComponent<T>() => gameObject.GetComponent<T>(); }
